@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Only the static state that the scripts here read and write; the rest of this script is not in
+/// this repository.
+/// </summary>
+[Serializable]
+public class Sniper_gun : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool shoot;
+
+	[NonSerialized]
+	public static RaycastHit hit;
+}
