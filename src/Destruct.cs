@@ -132,12 +132,12 @@ public class Destruct : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Must run before the caller saves the new total, so it sees the count from before this kill:
-	/// the 10th kill is saved as 10 here, and the achievement fires on the 11th.
+	/// Runs before the caller saves the new total, so it adds this kill to the saved count: the
+	/// achievement fires on the 10th kill.
 	/// </summary>
 	public virtual void Check()
 	{
-		destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
+		destroyed = PlayerPrefs.GetInt("destroyed_vehicles") + 1;
 		// Exact matches only, so a saved count that skips past a threshold never awards it.
 		if (destroyed.Equals(10))
 		{
@@ -187,8 +187,8 @@ public class Destruct : MonoBehaviour
 				iTween.Stop((GameObject)transform.parent.gameObject);
 			}
 		}
-		// Runs on every frame where the static flag is set; Bullet_impact clears it.
-		if (Sniper_gun.shoot.Equals(flag))
+		// Only the vehicle that the sniper ray hit takes the shot; Bullet_impact clears the flag.
+		if (Sniper_gun.shoot.Equals(flag) && Sniper_gun.hit.collider == GetComponent<Collider>())
 		{
 			StartCoroutine("Bullet_impact");
 		}
@@ -243,6 +243,8 @@ public class Destruct : MonoBehaviour
 					UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
 					UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
 					Check();
+					U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
+					PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
 					if (rig.Equals(flag) && !tank_mission)
 					{
 						GetComponent<Renderer>().enabled = false;
@@ -279,9 +281,7 @@ public class Destruct : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 10;
-				// The points score goes to the "achievement_points" board here, while the
-				// achievement methods above report to "osprey_achievement_points".
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				// Check reloads destroyed, so this adds 1 to the saved count: a saved 9 becomes
 				// 10.
@@ -318,7 +318,7 @@ public class Destruct : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 10;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
@@ -351,7 +351,7 @@ public class Destruct : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 10;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
@@ -385,7 +385,7 @@ public class Destruct : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 10;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
@@ -409,6 +409,8 @@ public class Destruct : MonoBehaviour
 	/// </summary>
 	public IEnumerator Bullet_impact()
 	{
+		// Cleared before the wait, so each shot costs only one health and starts one coroutine.
+		Sniper_gun.shoot = false;
 		health--;
 		if (health <= 0)
 		{
@@ -424,8 +426,6 @@ public class Destruct : MonoBehaviour
 				killed = true;
 			}
 		}
-		// Cleared even when nothing dies, so each shot costs only one health.
-		Sniper_gun.shoot = false;
 		yield break;
 	}
 

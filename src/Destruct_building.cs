@@ -67,7 +67,7 @@ public class Destruct_building : MonoBehaviour
 		U3DXT.iOS.GameKit.GameKitXT.ShowBanner("You've destroyed 10 buildings", "Good shooter!");
 		_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 		_Achievement.leaderBoard = _Achievement.previous_points + 100;
-		U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+		U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 		PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 		achievement_audio.GetComponent<AudioSource>().Play();
 		destroyed++;
@@ -80,7 +80,7 @@ public class Destruct_building : MonoBehaviour
 		_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 		// Buildings give half the vehicle bonus at 100 and 1000 kills: 2500 and 5000.
 		_Achievement.leaderBoard = _Achievement.previous_points + 2500;
-		U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+		U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 		PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 		achievement_audio.GetComponent<AudioSource>().Play();
 		destroyed++;
@@ -92,19 +92,19 @@ public class Destruct_building : MonoBehaviour
 		U3DXT.iOS.GameKit.GameKitXT.ShowBanner("You've destroyed 1000 buildings", "You're totally insane shooter!");
 		_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 		_Achievement.leaderBoard = _Achievement.previous_points + 5000;
-		U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+		U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 		PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 		achievement_audio.GetComponent<AudioSource>().Play();
 		destroyed++;
 	}
 
 	/// <summary>
-	/// Runs before the new total is saved, so the 10th kill is stored as 10 here and the award
-	/// comes on the next kill.
+	/// Runs before the new total is saved, so it adds this kill to the saved count: the award comes
+	/// on the 10th kill.
 	/// </summary>
 	public virtual void Check()
 	{
-		destroyed = PlayerPrefs.GetInt("destroyed_buildings");
+		destroyed = PlayerPrefs.GetInt("destroyed_buildings") + 1;
 		if (destroyed.Equals(10))
 		{
 			Achievement_10();
@@ -143,7 +143,7 @@ public class Destruct_building : MonoBehaviour
 					U3DXT.iOS.GameKit.GameKitXT.ShowBanner("You've crashed the building!", "well done");
 					_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 					_Achievement.leaderBoard = _Achievement.previous_points + 10;
-					U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+					U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 					PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 					achievement_audio.GetComponent<AudioSource>().Play();
 					PlayerPrefs.SetInt("building_Hit", 1);
@@ -177,7 +177,7 @@ public class Destruct_building : MonoBehaviour
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				// A building kill is worth 5 points, half the 10 a vehicle gives.
 				_Achievement.leaderBoard = _Achievement.previous_points + 5;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
@@ -212,7 +212,7 @@ public class Destruct_building : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_buildings");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 5;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
@@ -245,7 +245,7 @@ public class Destruct_building : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_buildings");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 5;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
@@ -279,7 +279,7 @@ public class Destruct_building : MonoBehaviour
 				destroyed = PlayerPrefs.GetInt("destroyed_buildings");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
 				_Achievement.leaderBoard = _Achievement.previous_points + 5;
-				U3DXT.iOS.GameKit.GameKitXT.ReportScore("achievement_points", _Achievement.leaderBoard);
+				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_achievement_points", _Achievement.leaderBoard);
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);

@@ -126,6 +126,7 @@ public class GUI_tail_rotor : MonoBehaviour
 				guiTexture.enabled = true;
 				guiTexture.color = defaultColor;
 				int num = 0;
+				touched = false;
 				// Every active touch is checked, so a second finger on the left button can be seen
 				// in the same frame.
 				Touch[] touches = Input.touches;
@@ -151,8 +152,7 @@ public class GUI_tail_rotor : MonoBehaviour
 					}
 					else
 					{
-						// touched is cleared only when some touch is in another phase, such as
-						// Began or Ended, not when no touches exist.
+						// A touch in another phase, such as Began or Ended, also clears touched.
 						touched = false;
 					}
 				}

@@ -120,6 +120,7 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 				guiTexture.color = defaultColor;
 				guiTexture.enabled = true;
 				int num = 0;
+				touched = false;
 				Touch[] touches = Input.touches;
 				for (int length = touches.Length; num < length; num++)
 				{
@@ -143,8 +144,7 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 					}
 					else
 					{
-						// This clears only on a touch in another phase, such as Began or Ended.
-						// With no touches, the last value stays.
+						// A touch in another phase, such as Began or Ended, also clears touched.
 						touched = false;
 					}
 				}

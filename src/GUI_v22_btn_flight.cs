@@ -195,8 +195,9 @@ public class GUI_v22_btn_flight : MonoBehaviour {
 					else {
 						//for flight blink
 						GetComponent<AudioSource>().Play();
-						// Each tap starts a new coroutine. An earlier one can restore the colour
-						// before a later blink's 2 s are up.
+						// A new tap stops the earlier blink, so that one cannot restore the colour
+						// before this blink's 2 s are up.
+						StopAllCoroutines();
 						StartCoroutine(ChangeColor());
 						}
 				}

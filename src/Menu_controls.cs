@@ -1605,9 +1605,9 @@ public class Menu_controls : MonoBehaviour
                     Application.LoadLevel("temp_scene");
                 }
             }
-            // mi8, uh1, oh6 and ch53 have no tutorial scene of their own and share
+            // mi8, uh1, oh6 and ch53 have no tutorial scene of their own and share uh60's
             // "Level_11_uh60_tutorial" or its low-detail version.
-            if (PlayerPrefs.GetString("vehicle") == "mi8")
+            if (PlayerPrefs.GetString("vehicle") == "uh60" || PlayerPrefs.GetString("vehicle") == "mi8")
             {
                 if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
                 {

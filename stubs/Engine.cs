@@ -196,6 +196,11 @@ namespace UnityEngine
 			return new Coroutine();
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			routines.RemoveAll(routine => routine.owner == owner);
+		}
+
 		static bool Step(Routine routine)
 		{
 			try

@@ -191,6 +191,11 @@ namespace UnityEngine
 			}
 			return StartCoroutine((IEnumerator)method.Invoke(this, null));
 		}
+
+		public void StopAllCoroutines()
+		{
+			Engine.StopCoroutines(this);
+		}
 	}
 
 	public sealed class GUITexture : Behaviour

@@ -8,7 +8,7 @@ public class DestructTests : Scene
 	{
 		Run("object _Achievements", "pref destroyed_vehicles 3", "pref achievement_points 40", "object car Rigidbody Destruct", "move car 1 2 3", "set Destruct.respawnTime 1", "frame");
 		string output = Run("hit car missile(Clone) 1");
-		Assert.Contains("GameKitXT.ReportScore achievement_points 50", output);
+		Assert.Contains("GameKitXT.ReportScore osprey_achievement_points 50", output);
 		Assert.Contains("GameKitXT.ReportScore osprey_destroyed_vehicles 4", output);
 		Assert.Equal(4, PlayerPrefs.GetInt("destroyed_vehicles"));
 		Assert.Equal(50, PlayerPrefs.GetInt("achievement_points"));
@@ -63,19 +63,19 @@ public class DestructTests : Scene
 	}
 
 	[Fact]
-	public void The_10_kill_achievement_comes_on_the_kill_after_10_are_saved()
+	public void The_10_kill_achievement_comes_on_the_10th_kill_only()
 	{
 		Run("object _Achievements", "pref destroyed_vehicles 9", "object a Destruct", "object b Destruct");
 		string output = Run("hit a missile 1");
-		Assert.DoesNotContain("ReportAchievement", output);
-		Assert.Equal(10, PlayerPrefs.GetInt("destroyed_vehicles"));
-
-		output = Run("hit b missile 1");
 		Assert.Contains("GameKitXT.ReportAchievement osprey_destroyed_vehicles 20", output);
 		Assert.Contains("GameKitXT.ReportScore osprey_achievement_points 110", output);
 		Assert.Contains("AudioSource.Play _Achievements", output);
+		Assert.Equal(10, PlayerPrefs.GetInt("destroyed_vehicles"));
+		Assert.Equal(110, PlayerPrefs.GetInt("achievement_points"));
+
+		output = Run("hit b missile 1");
+		Assert.DoesNotContain("ReportAchievement", output);
 		Assert.Equal(11, PlayerPrefs.GetInt("destroyed_vehicles"));
-		Assert.Equal(120, PlayerPrefs.GetInt("achievement_points"));
 	}
 
 	[Theory]
@@ -108,14 +108,18 @@ public class DestructTests : Scene
 	}
 
 	[Fact]
-	public void A_sniper_shot_costs_one_health_and_kills_only_the_vehicle_it_still_hits()
+	public void A_sniper_shot_costs_only_the_hit_vehicle_one_health_and_kills_it_if_still_hit()
 	{
-		Run("object car Destruct", "object jeep Destruct", "move car 4 1 0", "set car.Destruct.health 2", "set Sniper_gun.shoot true", "frame");
+		Run("object car Destruct", "object jeep Destruct", "move car 4 1 0", "set car.Destruct.health 1", "set Sniper_gun.hit.collider jeep", "set Sniper_gun.shoot true", "frame");
 		Assert.Equal(1, Script<Destruct>("car").health);
+		Assert.Equal(19, Script<Destruct>("jeep").health);
 		Assert.False(Sniper_gun.shoot);
 
-		Run("set Sniper_gun.hit.collider jeep", "set Destruction_terrorist.hitTime 0.5", "set Sniper_gun.shoot true", "frame", "wait 1");
+		Run("set Sniper_gun.hit.collider car", "set Destruction_terrorist.hitTime 0.5", "set Sniper_gun.shoot true", "frame");
+		Assert.False(Sniper_gun.shoot);
+		Run("set Sniper_gun.hit.collider jeep", "wait 1");
 		Assert.NotNull(GameObject.Find("car"));
+		Assert.Equal(19, Script<Destruct>("jeep").health);
 		Assert.Null(GameObject.Find("explosion_Prefab(Clone)"));
 
 		Run("set Sniper_gun.hit.collider car", "set Sniper_gun.shoot true", "frame", "wait 1");
@@ -126,11 +130,12 @@ public class DestructTests : Scene
 	[Fact]
 	public void Job4_building_kills_count_five_points_and_a_rigid_one_stays_hidden()
 	{
-		Run("object _Achievements", "pref destroyed_buildings 10", "object house Destruct_building", "object hangar Rigidbody Destruct_building", "set Destruct_building.respawnTime 1", "frame", "set house.Destruct_building.health 1");
+		Run("object _Achievements", "pref destroyed_buildings 9", "object house Destruct_building", "object hangar Rigidbody Destruct_building", "set Destruct_building.respawnTime 1", "frame", "set house.Destruct_building.health 1");
 		string output = Run("hit house machine_gun_bullet(Clone) 1", "frame");
 		Assert.Contains("GameKitXT.ReportAchievement osprey_destroyed_buildings 20", output);
+		Assert.Contains("GameKitXT.ReportScore osprey_achievement_points 105", output);
 		Assert.Equal(105, PlayerPrefs.GetInt("achievement_points"));
-		Assert.Equal(11, PlayerPrefs.GetInt("destroyed_buildings"));
+		Assert.Equal(10, PlayerPrefs.GetInt("destroyed_buildings"));
 		Assert.Null(GameObject.Find("house"));
 
 		Run("hit hangar hydra 1", "hit hangar hydra 1", "hit hangar hydra 1", "hit hangar hydra 1", "wait 2");

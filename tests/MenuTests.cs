@@ -55,6 +55,9 @@ public class MenuTests : Scene
 		Assert.Equal(5, PlayerPrefs.GetInt("tutorial"));
 		Assert.Equal(4, Menu_controls.tutorial);
 		Assert.False(Menu_controls.stopMusic);
+
+		Run("screen 960 640", "pref vehicle uh60", "frame");
+		Assert.Equal("LO_Level_11_uh60_tutorial", Menu_controls.temp_load);
 	}
 
 	[Fact]
