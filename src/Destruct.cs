@@ -62,7 +62,7 @@ public class Destruct : MonoBehaviour
 		getHit = false;
 		// Only objects with a Rigidbody can be hidden and respawned instead of destroyed; mission8
 		// and mission11 always use destroy.
-		if ((bool)gameObject.GetComponent<Rigidbody>())
+		if (gameObject.GetComponent<Rigidbody>())
 		{
 			if (Application.loadedLevelName == "mission8" || Application.loadedLevelName == "mission11")
 			{
@@ -177,14 +177,14 @@ public class Destruct : MonoBehaviour
 		{
 			if (getHit.Equals(flag))
 			{
-				iTween.Stop((GameObject)gameObject);
+				iTween.Stop(gameObject);
 			}
 		}
 		else if (target_waypoint.missionNr.Equals(11))
 		{
 			if (getHit.Equals(flag))
 			{
-				iTween.Stop((GameObject)transform.parent.gameObject);
+				iTween.Stop(transform.parent.gameObject);
 			}
 		}
 		// Only the vehicle that the sniper ray hit takes the shot; Bullet_impact clears the flag.
@@ -202,9 +202,9 @@ public class Destruct : MonoBehaviour
 		health -= Damage;
 		if (health <= 0)
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-			UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
-			UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
@@ -240,8 +240,8 @@ public class Destruct : MonoBehaviour
 					// These statics let the targeting code drop its lock on the destroyed object.
 					target_helfires.tempLocked = true;
 					target_helfires.locked = false;
-					UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-					UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+					UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+					UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 					Check();
 					U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 					PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
@@ -253,7 +253,7 @@ public class Destruct : MonoBehaviour
 					}
 					else
 					{
-						UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+						UnityEngine.Object.Destroy(gameObject);
 					}
 				}
 			}
@@ -263,9 +263,9 @@ public class Destruct : MonoBehaviour
 			health--;
 			if (health <= 0)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Destroy(gameObject);
 			}
 		}
 		if (other.gameObject.name == "machine_gun_bullet(Clone)" || other.gameObject.name == "machine_gun_bullet" || other.gameObject.name == "machine_gun_bullet_UH60(Clone)" || other.gameObject.name == "machine_gun_bullet_UH60")
@@ -275,8 +275,8 @@ public class Destruct : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				Check();
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
@@ -297,7 +297,7 @@ public class Destruct : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -308,8 +308,8 @@ public class Destruct : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit)
 				{
 					hellfire_done = flag;
@@ -330,7 +330,7 @@ public class Destruct : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -341,8 +341,8 @@ public class Destruct : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit)
 				{
 					hellfire_done = flag;
@@ -363,7 +363,7 @@ public class Destruct : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -375,8 +375,8 @@ public class Destruct : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.rocketHit)
 				{
 					rocket_done = flag;
@@ -397,7 +397,7 @@ public class Destruct : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -420,9 +420,9 @@ public class Destruct : MonoBehaviour
 				// The wreck is placed half a unit lower than the object.
 				float num = transform.position.y - 0.5f;
 				Vector3 position = new Vector3(transform.position.x, num, transform.position.z);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, position, transform.rotation);
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, position, transform.rotation);
+				UnityEngine.Object.Destroy(gameObject);
 				killed = true;
 			}
 		}

@@ -155,11 +155,11 @@ public class Destruct_building : MonoBehaviour
 				{
 					target_helfires.tempLocked = true;
 					target_helfires.locked = false;
-					UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-					UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+					UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+					UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 					// A ram kill does not add to the building count or points, unlike weapon
 					// kills.
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -170,8 +170,8 @@ public class Destruct_building : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				Check();
 				destroyed = PlayerPrefs.GetInt("destroyed_buildings");
 				_Achievement.previous_points = PlayerPrefs.GetInt("achievement_points");
@@ -183,7 +183,7 @@ public class Destruct_building : MonoBehaviour
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
 				// Here the choice depends only on a Rigidbody, with no mission check, so a hidden
 				// building stays hidden for good.
-				if ((bool)gameObject.GetComponent<Rigidbody>())
+				if (gameObject.GetComponent<Rigidbody>())
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
@@ -191,7 +191,7 @@ public class Destruct_building : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -202,8 +202,8 @@ public class Destruct_building : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit_building)
 				{
 					hellfire_done = true;
@@ -216,7 +216,7 @@ public class Destruct_building : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
-				if ((bool)gameObject.GetComponent<Rigidbody>())
+				if (gameObject.GetComponent<Rigidbody>())
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
@@ -224,7 +224,7 @@ public class Destruct_building : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -235,8 +235,8 @@ public class Destruct_building : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit_building)
 				{
 					hellfire_done = true;
@@ -249,7 +249,7 @@ public class Destruct_building : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
-				if ((bool)gameObject.GetComponent<Rigidbody>())
+				if (gameObject.GetComponent<Rigidbody>())
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
@@ -257,7 +257,7 @@ public class Destruct_building : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}
@@ -269,8 +269,8 @@ public class Destruct_building : MonoBehaviour
 			{
 				target_helfires.tempLocked = true;
 				target_helfires.locked = false;
-				UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-				UnityEngine.Object.Instantiate((UnityEngine.Object)vrak_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.rocketHit_building)
 				{
 					rocket_done = true;
@@ -283,7 +283,7 @@ public class Destruct_building : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_buildings", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_buildings", destroyed + 1);
-				if ((bool)gameObject.GetComponent<Rigidbody>())
+				if (gameObject.GetComponent<Rigidbody>())
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
@@ -291,7 +291,7 @@ public class Destruct_building : MonoBehaviour
 				}
 				else
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+					UnityEngine.Object.Destroy(gameObject);
 				}
 			}
 		}

@@ -22,8 +22,8 @@ public class Destruction : MonoBehaviour
 		bool flag = true;
 		if (getHit.Equals(flag))
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)explosion_Prefab, transform.position, transform.rotation);
-			UnityEngine.Object.Destroy((UnityEngine.Object)GameObject.Find("Nakladak"));
+			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(GameObject.Find("Nakladak"));
 		}
 	}
 

@@ -124,9 +124,8 @@ public class Menu_controls : MonoBehaviour
                 PlayerPrefs.SetString("vehicle", "v22");
                 // Low-detail scenes are used when Resolution_script.lowRes is true or the screen
                 // is exactly 960 pixels wide. A width of 959 or 961 with lowRes false loads the
-                // full-detail scene. The casts to double do not change the result, because an int
-                // width compares exactly.
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                // full-detail scene.
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     // The "LO_" prefix on the same base name selects the low-detail scene.
                     // Renaming a scene means changing the name in both the low-detail and
@@ -147,7 +146,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission30";
                     Application.LoadLevel("temp_scene");
@@ -163,7 +162,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission31";
                     Application.LoadLevel("temp_scene");
@@ -182,7 +181,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.texture = this.loadingScreen;
                 // Several missions share a vehicle; 13, 113 and 116 all write "apache".
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission3";
                     Application.LoadLevel("temp_scene");
@@ -198,7 +197,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "oh6");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission4";
                     Application.LoadLevel("temp_scene");
@@ -214,7 +213,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh1");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission5";
                     Application.LoadLevel("temp_scene");
@@ -231,7 +230,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh60");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission2";
                     Application.LoadLevel("temp_scene");
@@ -247,7 +246,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "mi24");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission7";
                     Application.LoadLevel("temp_scene");
@@ -263,7 +262,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ka50");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission8";
                     Application.LoadLevel("temp_scene");
@@ -279,7 +278,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh60");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission9";
                     Application.LoadLevel("temp_scene");
@@ -297,7 +296,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "mi24");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission10";
                     Application.LoadLevel("temp_scene");
@@ -313,7 +312,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission11";
                     Application.LoadLevel("temp_scene");
@@ -329,7 +328,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "oh6");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission12";
                     Application.LoadLevel("temp_scene");
@@ -345,7 +344,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission13";
                     Application.LoadLevel("temp_scene");
@@ -361,7 +360,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission14";
                     Application.LoadLevel("temp_scene");
@@ -377,7 +376,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission15";
                     Application.LoadLevel("temp_scene");
@@ -393,7 +392,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission16";
                     Application.LoadLevel("temp_scene");
@@ -409,7 +408,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission17";
                     Application.LoadLevel("temp_scene");
@@ -425,7 +424,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission18";
                     Application.LoadLevel("temp_scene");
@@ -441,7 +440,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ch53");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission19";
                     Application.LoadLevel("temp_scene");
@@ -457,7 +456,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ch53");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission20";
                     Application.LoadLevel("temp_scene");
@@ -473,7 +472,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh1");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission21";
                     Application.LoadLevel("temp_scene");
@@ -489,7 +488,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission22";
                     Application.LoadLevel("temp_scene");
@@ -505,7 +504,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "kiowa");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission23";
                     Application.LoadLevel("temp_scene");
@@ -521,7 +520,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "kiowa");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission24";
                     Application.LoadLevel("temp_scene");
@@ -537,7 +536,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "tiger");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission25";
                     Application.LoadLevel("temp_scene");
@@ -553,7 +552,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "tiger");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission26";
                     Application.LoadLevel("temp_scene");
@@ -569,7 +568,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "stealthhawk");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission27";
                     Application.LoadLevel("temp_scene");
@@ -585,7 +584,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "stealthhawk");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission28";
                     Application.LoadLevel("temp_scene");
@@ -604,7 +603,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission29";
                     Application.LoadLevel("temp_scene");
@@ -620,7 +619,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission30";
                     Application.LoadLevel("temp_scene");
@@ -636,7 +635,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                 {
                     temp_load = "LO_mission31";
                     Application.LoadLevel("temp_scene");
@@ -663,7 +662,7 @@ public class Menu_controls : MonoBehaviour
                 // scene requested.
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_uh60";
                         Application.LoadLevel("temp_scene");
@@ -676,7 +675,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_uh60";
                         Application.LoadLevel("temp_scene");
@@ -689,7 +688,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_uh60";
                         Application.LoadLevel("temp_scene");
@@ -702,7 +701,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_uh60";
                         Application.LoadLevel("temp_scene");
@@ -715,7 +714,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_uh60";
                         Application.LoadLevel("temp_scene");
@@ -730,7 +729,7 @@ public class Menu_controls : MonoBehaviour
                 // through a value stored elsewhere.
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_mi8";
                         Application.LoadLevel("temp_scene");
@@ -743,7 +742,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_mi8";
                         Application.LoadLevel("temp_scene");
@@ -756,7 +755,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_mi8";
                         Application.LoadLevel("temp_scene");
@@ -769,7 +768,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_mi8";
                         Application.LoadLevel("temp_scene");
@@ -782,7 +781,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_mi8";
                         Application.LoadLevel("temp_scene");
@@ -795,7 +794,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_apache";
                         Application.LoadLevel("temp_scene");
@@ -808,7 +807,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_apache";
                         Application.LoadLevel("temp_scene");
@@ -821,7 +820,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_apache";
                         Application.LoadLevel("temp_scene");
@@ -834,7 +833,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_apache";
                         Application.LoadLevel("temp_scene");
@@ -847,7 +846,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_apache";
                         Application.LoadLevel("temp_scene");
@@ -860,7 +859,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_uh1";
                         Application.LoadLevel("temp_scene");
@@ -873,7 +872,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_uh1";
                         Application.LoadLevel("temp_scene");
@@ -886,7 +885,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_uh1";
                         Application.LoadLevel("temp_scene");
@@ -899,7 +898,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_uh1";
                         Application.LoadLevel("temp_scene");
@@ -912,7 +911,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_uh1";
                         Application.LoadLevel("temp_scene");
@@ -925,7 +924,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_oh6";
                         Application.LoadLevel("temp_scene");
@@ -938,7 +937,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_oh6";
                         Application.LoadLevel("temp_scene");
@@ -951,7 +950,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_oh6";
                         Application.LoadLevel("temp_scene");
@@ -964,7 +963,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_oh6";
                         Application.LoadLevel("temp_scene");
@@ -977,7 +976,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_oh6";
                         Application.LoadLevel("temp_scene");
@@ -990,7 +989,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1003,7 +1002,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1016,7 +1015,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1029,7 +1028,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1042,7 +1041,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1055,7 +1054,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1068,7 +1067,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1081,7 +1080,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1094,7 +1093,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1107,7 +1106,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1120,7 +1119,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1133,7 +1132,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1146,7 +1145,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1159,7 +1158,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1172,7 +1171,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1185,7 +1184,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1198,7 +1197,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1211,7 +1210,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1224,7 +1223,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1237,7 +1236,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1250,7 +1249,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1263,7 +1262,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1276,7 +1275,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1289,7 +1288,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1302,7 +1301,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1315,7 +1314,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1328,7 +1327,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1341,7 +1340,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1354,7 +1353,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1367,7 +1366,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1380,7 +1379,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1393,7 +1392,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1406,7 +1405,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1419,7 +1418,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1432,7 +1431,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1445,7 +1444,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1458,7 +1457,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1471,7 +1470,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1484,7 +1483,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1497,7 +1496,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1510,7 +1509,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_9_v22";
                         Application.LoadLevel("temp_scene");
@@ -1523,7 +1522,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_10_v22";
                         Application.LoadLevel("temp_scene");
@@ -1536,7 +1535,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_11_v22";
                         Application.LoadLevel("temp_scene");
@@ -1549,7 +1548,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_12_v22";
                         Application.LoadLevel("temp_scene");
@@ -1562,7 +1561,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || ((double) Screen.width == (double) 960)))
+                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
                     {
                         temp_load = "LO_Level_13_v22";
                         Application.LoadLevel("temp_scene");
@@ -1594,7 +1593,7 @@ public class Menu_controls : MonoBehaviour
             {
                 // Same low-detail rule as the mission paths: lowRes true or a screen exactly 960
                 // wide.
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_v22_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1609,7 +1608,7 @@ public class Menu_controls : MonoBehaviour
             // "Level_11_uh60_tutorial" or its low-detail version.
             if (PlayerPrefs.GetString("vehicle") == "uh60" || PlayerPrefs.GetString("vehicle") == "mi8")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1622,7 +1621,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "apache")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_apache_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1635,7 +1634,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "uh1")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1648,7 +1647,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "oh6")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1661,7 +1660,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "mi24")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_mi24_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1674,7 +1673,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "ka50")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_ka50_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1687,7 +1686,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "cobra")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_cobra_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1700,7 +1699,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "chinook")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_chinook_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1714,7 +1713,7 @@ public class Menu_controls : MonoBehaviour
             // ch53 also opens the shared uh60 tutorial scene.
             if (PlayerPrefs.GetString("vehicle") == "ch53")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1727,7 +1726,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "kiowa")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_kiowa_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1740,7 +1739,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "tiger")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_tiger_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1753,7 +1752,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "stealthhawk")
             {
-                if (Resolution_script.lowRes == flag || (double) Screen.width == (double) 960)
+                if (Resolution_script.lowRes == flag || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_stealthhawk_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1793,7 +1792,7 @@ public class Menu_controls : MonoBehaviour
     /// </summary>
     public virtual IEnumerator LoadScene()
     {
-        yield return new WaitForSeconds((float) 3);
+        yield return new WaitForSeconds(3);
         yield return null;
     }
 
