@@ -48,10 +48,9 @@ public class Destruct : MonoBehaviour
 		achievement_audio = GameObject.Find("_Achievements");
 		// The result is discarded, so this read has no effect on state.
 		PlayerPrefs.GetInt("destroyed_vehicles");
-		int num = 0;
 		// Any stored value other than 0 marks the ram achievement as already earned, so it is not
 		// reported again.
-		if (num.Equals(PlayerPrefs.GetInt("chopper_Hit")))
+		if (PlayerPrefs.GetInt("chopper_Hit") == 0)
 		{
 			chopperHit = false;
 		}
@@ -82,7 +81,7 @@ public class Destruct : MonoBehaviour
 	public IEnumerator Respawn()
 	{
 		// Mission 2 never brings an object back, so a hidden one stays hidden there.
-		if (!target_waypoint.missionNr.Equals(2))
+		if (target_waypoint.missionNr != 2)
 		{
 			yield return new WaitForSeconds(respawnTime);
 			GetComponent<Renderer>().enabled = true;
@@ -139,19 +138,19 @@ public class Destruct : MonoBehaviour
 	{
 		destroyed = PlayerPrefs.GetInt("destroyed_vehicles") + 1;
 		// Exact matches only, so a saved count that skips past a threshold never awards it.
-		if (destroyed.Equals(10))
+		if (destroyed == 10)
 		{
 			Achievement_10();
 		}
 		else
 		{
-			if (destroyed.Equals(100))
+			if (destroyed == 100)
 			{
 				Achievement_100();
 			}
 			else
 			{
-				if (destroyed.Equals(1000))
+				if (destroyed == 1000)
 				{
 					Achievement_1000();
 				}
@@ -162,33 +161,32 @@ public class Destruct : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// A rigged object whose health was driven to 0 starts its respawn timer, and health is set
 		// to 3 so this branch fires only once per kill.
-		if (rig.Equals(flag) && health <= 0)
+		if (rig && health <= 0)
 		{
-			getHit = flag;
+			getHit = true;
 			StartCoroutine("Respawn");
 			health = 3;
 		}
 		// Missions 2 and 8 stop this object's tweens after a hit; mission 11 stops the parent's,
 		// since there the tween moves the parent.
-		if (target_waypoint.missionNr.Equals(2) || target_waypoint.missionNr.Equals(8))
+		if (target_waypoint.missionNr == 2 || target_waypoint.missionNr == 8)
 		{
-			if (getHit.Equals(flag))
+			if (getHit)
 			{
 				iTween.Stop(gameObject);
 			}
 		}
-		else if (target_waypoint.missionNr.Equals(11))
+		else if (target_waypoint.missionNr == 11)
 		{
-			if (getHit.Equals(flag))
+			if (getHit)
 			{
 				iTween.Stop(transform.parent.gameObject);
 			}
 		}
 		// Only the vehicle that the sniper ray hit takes the shot; Bullet_impact clears the flag.
-		if (Sniper_gun.shoot.Equals(flag) && Sniper_gun.hit.collider == GetComponent<Collider>())
+		if (Sniper_gun.shoot && Sniper_gun.hit.collider == GetComponent<Collider>())
 		{
 			StartCoroutine("Bullet_impact");
 		}
@@ -210,7 +208,6 @@ public class Destruct : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision other)
 	{
-		bool flag = true;
 		if (other.gameObject.name == "enemy_bullet(Clone)")
 		{
 			TakeDamage(4);
@@ -245,11 +242,11 @@ public class Destruct : MonoBehaviour
 					Check();
 					U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 					PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
-					if (rig.Equals(flag) && !tank_mission)
+					if (rig && !tank_mission)
 					{
 						GetComponent<Renderer>().enabled = false;
 						GetComponent<Collider>().isTrigger = true;
-						Prefab_destroy.movable = flag;
+						Prefab_destroy.movable = true;
 					}
 					else
 					{
@@ -289,11 +286,11 @@ public class Destruct : MonoBehaviour
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
 				// Rigged objects outside tank missions are hidden and turned into triggers so
 				// Respawn can restore them; others are destroyed.
-				if (rig.Equals(flag) && !tank_mission)
+				if (rig && !tank_mission)
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
-					Prefab_destroy.movable = flag;
+					Prefab_destroy.movable = true;
 				}
 				else
 				{
@@ -312,7 +309,7 @@ public class Destruct : MonoBehaviour
 				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit)
 				{
-					hellfire_done = flag;
+					hellfire_done = true;
 				}
 				Check();
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
@@ -322,11 +319,11 @@ public class Destruct : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
-				if (rig.Equals(flag) && !tank_mission)
+				if (rig && !tank_mission)
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
-					Prefab_destroy.movable = flag;
+					Prefab_destroy.movable = true;
 				}
 				else
 				{
@@ -345,7 +342,7 @@ public class Destruct : MonoBehaviour
 				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.hellfireHit)
 				{
-					hellfire_done = flag;
+					hellfire_done = true;
 				}
 				Check();
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
@@ -355,11 +352,11 @@ public class Destruct : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
-				if (rig.Equals(flag) && !tank_mission)
+				if (rig && !tank_mission)
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
-					Prefab_destroy.movable = flag;
+					Prefab_destroy.movable = true;
 				}
 				else
 				{
@@ -379,7 +376,7 @@ public class Destruct : MonoBehaviour
 				UnityEngine.Object.Instantiate(vrak_Prefab, transform.position, transform.rotation);
 				if (!_Achievement.rocketHit)
 				{
-					rocket_done = flag;
+					rocket_done = true;
 				}
 				Check();
 				destroyed = PlayerPrefs.GetInt("destroyed_vehicles");
@@ -389,11 +386,11 @@ public class Destruct : MonoBehaviour
 				PlayerPrefs.SetInt("achievement_points", _Achievement.leaderBoard);
 				U3DXT.iOS.GameKit.GameKitXT.ReportScore("osprey_destroyed_vehicles", destroyed + 1);
 				PlayerPrefs.SetInt("destroyed_vehicles", destroyed + 1);
-				if (rig.Equals(flag) && !tank_mission)
+				if (rig && !tank_mission)
 				{
 					GetComponent<Renderer>().enabled = false;
 					GetComponent<Collider>().isTrigger = true;
-					Prefab_destroy.movable = flag;
+					Prefab_destroy.movable = true;
 				}
 				else
 				{
@@ -418,8 +415,7 @@ public class Destruct : MonoBehaviour
 			if (Sniper_gun.hit.collider != null && Sniper_gun.hit.collider == gameObject.GetComponent<Collider>() && !killed)
 			{
 				// The wreck is placed half a unit lower than the object.
-				float num = transform.position.y - 0.5f;
-				Vector3 position = new Vector3(transform.position.x, num, transform.position.z);
+				Vector3 position = new Vector3(transform.position.x, transform.position.y - 0.5f, transform.position.z);
 				UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 				UnityEngine.Object.Instantiate(vrak_Prefab, position, transform.rotation);
 				UnityEngine.Object.Destroy(gameObject);

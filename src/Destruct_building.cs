@@ -38,9 +38,8 @@ public class Destruct_building : MonoBehaviour
 		achievement_audio = GameObject.Find("_Achievements");
 		// The result is discarded, so this read has no effect on state.
 		PlayerPrefs.GetInt("destroyed_buildings");
-		int num = 0;
 		// A stored value other than 0 means the building ram achievement was already given.
-		if (num.Equals(PlayerPrefs.GetInt("building_Hit")))
+		if (PlayerPrefs.GetInt("building_Hit") == 0)
 		{
 			chopperHit = false;
 		}
@@ -105,19 +104,19 @@ public class Destruct_building : MonoBehaviour
 	public virtual void Check()
 	{
 		destroyed = PlayerPrefs.GetInt("destroyed_buildings") + 1;
-		if (destroyed.Equals(10))
+		if (destroyed == 10)
 		{
 			Achievement_10();
 		}
 		else
 		{
-			if (destroyed.Equals(100))
+			if (destroyed == 100)
 			{
 				Achievement_100();
 			}
 			else
 			{
-				if (destroyed.Equals(1000))
+				if (destroyed == 1000)
 				{
 					Achievement_1000();
 				}

@@ -19,8 +19,7 @@ public class Destruction : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (getHit.Equals(flag))
+		if (getHit)
 		{
 			UnityEngine.Object.Instantiate(explosion_Prefab, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(GameObject.Find("Nakladak"));

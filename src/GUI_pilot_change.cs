@@ -79,8 +79,7 @@ public class GUI_pilot_change : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inCockpit == flag && helicopter_script.crashedHelicopter == false)
+		if (Flir_script.inCockpit && helicopter_script.crashedHelicopter == false)
 		{
 			GetComponent<GUITexture>().enabled = true;
 			// Mouse input is used here, so on touch devices this relies on Unity mapping the first

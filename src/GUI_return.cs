@@ -24,8 +24,7 @@ public class GUI_return : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (wrongPosition == flag)
+		if (wrongPosition)
 		{
 			// While wrongPosition is set and the game is over, the enabled state is left
 			// unchanged.
@@ -47,13 +46,12 @@ public class GUI_return : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Delay()
 	{
-		bool flag = true;
 		yield return new WaitForSeconds(25);
 		GetComponent<GUITexture>().enabled = false;
-		if (wrongPosition == flag)
+		if (wrongPosition)
 		{
 			wrongPositionTooLong = true;
-			if (GUI_rotor.simLevel == flag)
+			if (GUI_rotor.simLevel)
 			{
 				Destroy(gameObject);
 				helicopter_script.crashedHelicopter = true;

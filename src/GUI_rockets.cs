@@ -134,12 +134,8 @@ public class GUI_rockets : MonoBehaviour
 		if (Flir_script.inFlir == false)
 		{
 			guiTexture.texture = tex;
-			int num = 0;
-			Touch[] touches = Input.touches;
-			int length = touches.Length;
-			while (num < length)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch = touches[num];
 				// Only a Stationary touch fires, so a tap that begins and ends without a held
 				// frame does not shoot. shooting is never cleared here and must be reset
 				// elsewhere.
@@ -147,7 +143,6 @@ public class GUI_rockets : MonoBehaviour
 				{
 					shooting = true;
 				}
-				num++;
 			}
 		}
 		else

@@ -125,8 +125,7 @@ public class GUI_rotor_bar : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Flir_script.inFlir == flag)
+		if (Flir_script.inFlir)
 		{
 			GetComponent<GUITexture>().enabled = false;
 		}

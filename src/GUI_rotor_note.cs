@@ -25,10 +25,9 @@ public class GUI_rotor_note : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Tutorial.tutorialOn == flag)
+		if (Tutorial.tutorialOn)
 		{
-			if (GUI_calibrate_note.calibrateNoteCancel == flag)
+			if (GUI_calibrate_note.calibrateNoteCancel)
 			{
 				if (Pause_script.pauseValue == false)
 				{

@@ -14,10 +14,6 @@ public class GUI_tail_rotor : MonoBehaviour
 
 	private Color defaultColor;
 
-	static GUI_tail_rotor()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// The first matching branch wins, so the "Screen.width > 2000" test must stay ahead of the
@@ -118,23 +114,20 @@ public class GUI_tail_rotor : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!Pause_script.pauseValue)
 		{
 			if (!Flir_script.inFlir)
 			{
 				guiTexture.enabled = true;
 				guiTexture.color = defaultColor;
-				int num = 0;
 				touched = false;
 				// Every active touch is checked, so a second finger on the left button can be seen
 				// in the same frame.
-				Touch[] touches = Input.touches;
-				for (int length = touches.Length; num < length; num++)
+				foreach (Touch touch in Input.touches)
 				{
-					if (touches[num].phase == TouchPhase.Stationary || touches[num].phase == TouchPhase.Moved)
+					if (touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Moved)
 					{
-						if (guiTexture.HitTest(touches[num].position))
+						if (guiTexture.HitTest(touch.position))
 						{
 							guiTexture.color = Color.gray;
 							// Direction 1 is this button's steer; GUI_tail_rotor_negative writes
@@ -144,7 +137,7 @@ public class GUI_tail_rotor : MonoBehaviour
 						}
 						// With both buttons held and vyskaInt at 2 or less, steering is cancelled
 						// and the dark red tint shows the cancel.
-						if ((touched == flag) && ((GUI_tail_rotor_negative.touched == flag) && (Dashboard_Gauges_Script.vyskaInt <= 2)))
+						if (touched && GUI_tail_rotor_negative.touched && Dashboard_Gauges_Script.vyskaInt <= 2)
 						{
 							helicopter_script.tailRotorDirection = 0;
 							guiTexture.color = new Color(0.3f, 0f, 0f, 0.6f);

@@ -112,21 +112,18 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (!Pause_script.pauseValue)
 		{
 			if (!Flir_script.inFlir)
 			{
 				guiTexture.color = defaultColor;
 				guiTexture.enabled = true;
-				int num = 0;
 				touched = false;
-				Touch[] touches = Input.touches;
-				for (int length = touches.Length; num < length; num++)
+				foreach (Touch touch in Input.touches)
 				{
-					if (touches[num].phase == TouchPhase.Stationary || touches[num].phase == TouchPhase.Moved)
+					if (touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Moved)
 					{
-						if (guiTexture.HitTest(touches[num].position))
+						if (guiTexture.HitTest(touch.position))
 						{
 							guiTexture.color = Color.gray;
 							// Direction 2 is this button's steer; GUI_tail_rotor writes 1.
@@ -136,7 +133,7 @@ public class GUI_tail_rotor_negative : MonoBehaviour
 						// When both buttons are held low, at vyskaInt 2 or less, steering is
 						// cancelled. Whichever script runs last in the frame sets the final
 						// direction.
-						if ((touched == flag) && ((GUI_tail_rotor.touched == flag) && (Dashboard_Gauges_Script.vyskaInt <= 2)))
+						if (touched && GUI_tail_rotor.touched && Dashboard_Gauges_Script.vyskaInt <= 2)
 						{
 							helicopter_script.tailRotorDirection = 0;
 							guiTexture.color = new Color(0.3f, 0f, 0f, 0.6f);

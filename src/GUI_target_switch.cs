@@ -182,15 +182,12 @@ public class GUI_target_switch : MonoBehaviour
                 if (target_helfires.locked == false) guiTexture.texture = target_switch_btn; // ja nav locket, tad switch btn
                     else guiTexture.texture = target_unlock_btn; //citadak unlock
 
-                int i = 0;
-                var touches = Input.touches;
-                int num = touches.Length;
-                while (i < num)
+                foreach (var touch in Input.touches)
                 {
                     // Only the first frame of a touch counts, so holding a finger on the button
                     // fires once.
-                    if (touches[i].phase == TouchPhase.Began)
-                        if (guiTexture.HitTest(touches[i].position))
+                    if (touch.phase == TouchPhase.Began)
+                        if (guiTexture.HitTest(touch.position))
                         {
                             if (Laser_only == false)
                             {
@@ -230,7 +227,6 @@ public class GUI_target_switch : MonoBehaviour
                             // The click sound plays on every hit, whatever the mode.
                             audio.Play(); //skana
                         }
-                    i++;
                 }
             }
         }

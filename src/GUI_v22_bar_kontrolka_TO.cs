@@ -189,10 +189,9 @@ public class GUI_v22_bar_kontrolka_TO : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool inFlir_here = true;
 		// Hidden while the thermal view is on. This is re-checked every frame, so the bar returns
 		// when that view ends.
-		if ( Flir_script.inFlir == inFlir_here )
+		if ( Flir_script.inFlir )
 		{
 			guiTexture.enabled = false;
 		}
@@ -201,10 +200,9 @@ public class GUI_v22_bar_kontrolka_TO : MonoBehaviour {
 			guiTexture.enabled = true;
 		}
 		
-		bool ready_here = true;
 		// The colour is written every frame. A colour set from outside lasts only until the next
 		// Update.
-		if ( ready == ready_here )
+		if ( ready )
 			ChangeColorGreen();
 		else
 			ChangeColorRed();

@@ -180,9 +180,8 @@ public class GUI_v22_bar_kontrolka_VERTI : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool inFlir_here = true;
 		// Hidden in the thermal view. It is re-enabled each frame once that view is off.
-		if ( Flir_script.inFlir == inFlir_here )
+		if ( Flir_script.inFlir )
 		{
 			guiTexture.enabled = false;
 		}
@@ -191,9 +190,8 @@ public class GUI_v22_bar_kontrolka_VERTI : MonoBehaviour {
 			guiTexture.enabled = true;
 		}
 		
-		bool ready_here = true;
 		// The colour is reapplied every frame from ready.
-		if ( ready == ready_here )
+		if ( ready )
 			ChangeColorGreen();
 		else
 			ChangeColorRed();

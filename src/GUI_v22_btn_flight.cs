@@ -161,10 +161,9 @@ public class GUI_v22_btn_flight : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool gui_enab = true;
 		// The visibility is set every frame from the thermal view flag.
 		if ( !Flir_script.inFlir )
-			guiTexture.enabled = gui_enab;
+			guiTexture.enabled = true;
 		else
 			guiTexture.enabled = false;
 											//off_btn
@@ -175,12 +174,10 @@ public class GUI_v22_btn_flight : MonoBehaviour {
 		foreach (Touch t in Input.touches)
 		{
 			//touch.phase == touch begin
-			TouchPhase touch_phase = TouchPhase.Began;
 			// Only the Began phase counts, so holding a finger down fires once.
-			if (t.phase == touch_phase)
+			if (t.phase == TouchPhase.Began)
 			{
-				bool touchzone = guiTexture.HitTest(t.position);
-				if (touchzone && !Flir_script.inFlir && v22_paka.current_mode != 3 )
+				if (guiTexture.HitTest(t.position) && !Flir_script.inFlir && v22_paka.current_mode != 3 )
 				{
 					//play the flight sound regardless the mode is aircraft or stargate flight
 					v22_packa_audio.audio.Play();

@@ -55,27 +55,23 @@ public class Menu_controls : MonoBehaviour
         // gives x = -640, y = -360, width 1280, height 720. Integer division truncates toward
         // zero, so an odd width of 1281 gives x = -640 and the image reaches 641 pixels to the
         // right.
-        int @int = -Screen.width / 2;
         // Rect is a struct and pixelInset returns a copy. Each field change therefore has to be
         // written back with a full assignment; editing the copy alone would leave the GUITexture
         // unchanged.
         Rect pixelInset = this.guiTexture.pixelInset;
-        pixelInset.x = @int;
+        pixelInset.x = -Screen.width / 2;
         this.guiTexture.pixelInset = pixelInset;
         // Same copy, change and assign cycle for y; a screen 720 high gives -360.
-        int num = -Screen.height / 2;
         Rect rect = this.guiTexture.pixelInset;
-        rect.y = num;
+        rect.y = -Screen.height / 2;
         this.guiTexture.pixelInset = rect;
         // Width and height are read once in Start, so a resolution change after Start leaves the
         // inset at the old size.
-        int num2 = Screen.width;
         Rect rect2 = this.guiTexture.pixelInset;
-        rect2.width = num2;
+        rect2.width = Screen.width;
         this.guiTexture.pixelInset = rect2;
-        int num3 = Screen.height;
         Rect rect3 = this.guiTexture.pixelInset;
-        rect3.height = num3;
+        rect3.height = Screen.height;
         this.guiTexture.pixelInset = rect3;
         // Pause_script.pauseValue is static and keeps its value across scene loads, so a pause set
         // during a mission would otherwise still be set in the menu.
@@ -99,12 +95,9 @@ public class Menu_controls : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // Local true used in the comparisons; "== flag" gives the same result as testing the bool
-        // itself.
-        bool flag = true;
         // flySimulation is checked first. If it and ControlsInfo.flyTutorial are both true, only
         // the simulation path runs, because the tutorial test sits in the else branch.
-        if ((simulation_btn.flySimulation == flag))
+        if (simulation_btn.flySimulation)
         {
             // Set before the mission lookup, so it becomes true even for a mission number that
             // matches no branch below.
@@ -125,7 +118,7 @@ public class Menu_controls : MonoBehaviour
                 // Low-detail scenes are used when Resolution_script.lowRes is true or the screen
                 // is exactly 960 pixels wide. A width of 959 or 961 with lowRes false loads the
                 // full-detail scene.
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     // The "LO_" prefix on the same base name selects the low-detail scene.
                     // Renaming a scene means changing the name in both the low-detail and
@@ -146,7 +139,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission30";
                     Application.LoadLevel("temp_scene");
@@ -162,7 +155,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission31";
                     Application.LoadLevel("temp_scene");
@@ -181,7 +174,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.texture = this.loadingScreen;
                 // Several missions share a vehicle; 13, 113 and 116 all write "apache".
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission3";
                     Application.LoadLevel("temp_scene");
@@ -197,7 +190,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "oh6");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission4";
                     Application.LoadLevel("temp_scene");
@@ -213,7 +206,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh1");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission5";
                     Application.LoadLevel("temp_scene");
@@ -230,7 +223,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh60");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission2";
                     Application.LoadLevel("temp_scene");
@@ -246,7 +239,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "mi24");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission7";
                     Application.LoadLevel("temp_scene");
@@ -262,7 +255,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ka50");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission8";
                     Application.LoadLevel("temp_scene");
@@ -278,7 +271,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh60");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission9";
                     Application.LoadLevel("temp_scene");
@@ -296,7 +289,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "mi24");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission10";
                     Application.LoadLevel("temp_scene");
@@ -312,7 +305,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission11";
                     Application.LoadLevel("temp_scene");
@@ -328,7 +321,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "oh6");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission12";
                     Application.LoadLevel("temp_scene");
@@ -344,7 +337,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission13";
                     Application.LoadLevel("temp_scene");
@@ -360,7 +353,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission14";
                     Application.LoadLevel("temp_scene");
@@ -376,7 +369,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission15";
                     Application.LoadLevel("temp_scene");
@@ -392,7 +385,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "apache");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission16";
                     Application.LoadLevel("temp_scene");
@@ -408,7 +401,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission17";
                     Application.LoadLevel("temp_scene");
@@ -424,7 +417,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "chinook");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission18";
                     Application.LoadLevel("temp_scene");
@@ -440,7 +433,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ch53");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission19";
                     Application.LoadLevel("temp_scene");
@@ -456,7 +449,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "ch53");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission20";
                     Application.LoadLevel("temp_scene");
@@ -472,7 +465,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "uh1");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission21";
                     Application.LoadLevel("temp_scene");
@@ -488,7 +481,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "cobra");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission22";
                     Application.LoadLevel("temp_scene");
@@ -504,7 +497,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "kiowa");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission23";
                     Application.LoadLevel("temp_scene");
@@ -520,7 +513,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "kiowa");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission24";
                     Application.LoadLevel("temp_scene");
@@ -536,7 +529,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "tiger");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission25";
                     Application.LoadLevel("temp_scene");
@@ -552,7 +545,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "tiger");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission26";
                     Application.LoadLevel("temp_scene");
@@ -568,7 +561,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "stealthhawk");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission27";
                     Application.LoadLevel("temp_scene");
@@ -584,7 +577,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "stealthhawk");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission28";
                     Application.LoadLevel("temp_scene");
@@ -603,7 +596,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission29";
                     Application.LoadLevel("temp_scene");
@@ -619,7 +612,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission30";
                     Application.LoadLevel("temp_scene");
@@ -635,7 +628,7 @@ public class Menu_controls : MonoBehaviour
                 this.guiTexture.enabled = true;
                 this.guiTexture.texture = this.loadingScreen;
                 PlayerPrefs.SetString("vehicle", "v22");
-                if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_mission31";
                     Application.LoadLevel("temp_scene");
@@ -662,7 +655,7 @@ public class Menu_controls : MonoBehaviour
                 // scene requested.
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_uh60";
                         Application.LoadLevel("temp_scene");
@@ -675,7 +668,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_uh60";
                         Application.LoadLevel("temp_scene");
@@ -688,7 +681,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_uh60";
                         Application.LoadLevel("temp_scene");
@@ -701,7 +694,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_uh60";
                         Application.LoadLevel("temp_scene");
@@ -714,7 +707,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh60") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_uh60";
                         Application.LoadLevel("temp_scene");
@@ -729,7 +722,7 @@ public class Menu_controls : MonoBehaviour
                 // through a value stored elsewhere.
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_mi8";
                         Application.LoadLevel("temp_scene");
@@ -742,7 +735,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_mi8";
                         Application.LoadLevel("temp_scene");
@@ -755,7 +748,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_mi8";
                         Application.LoadLevel("temp_scene");
@@ -768,7 +761,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_mi8";
                         Application.LoadLevel("temp_scene");
@@ -781,7 +774,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi8") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_mi8";
                         Application.LoadLevel("temp_scene");
@@ -794,7 +787,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_apache";
                         Application.LoadLevel("temp_scene");
@@ -807,7 +800,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_apache";
                         Application.LoadLevel("temp_scene");
@@ -820,7 +813,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_apache";
                         Application.LoadLevel("temp_scene");
@@ -833,7 +826,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_apache";
                         Application.LoadLevel("temp_scene");
@@ -846,7 +839,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "apache") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_apache";
                         Application.LoadLevel("temp_scene");
@@ -859,7 +852,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_uh1";
                         Application.LoadLevel("temp_scene");
@@ -872,7 +865,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_uh1";
                         Application.LoadLevel("temp_scene");
@@ -885,7 +878,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_uh1";
                         Application.LoadLevel("temp_scene");
@@ -898,7 +891,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_uh1";
                         Application.LoadLevel("temp_scene");
@@ -911,7 +904,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "uh1") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_uh1";
                         Application.LoadLevel("temp_scene");
@@ -924,7 +917,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_oh6";
                         Application.LoadLevel("temp_scene");
@@ -937,7 +930,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_oh6";
                         Application.LoadLevel("temp_scene");
@@ -950,7 +943,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_oh6";
                         Application.LoadLevel("temp_scene");
@@ -963,7 +956,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_oh6";
                         Application.LoadLevel("temp_scene");
@@ -976,7 +969,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "oh6") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_oh6";
                         Application.LoadLevel("temp_scene");
@@ -989,7 +982,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1002,7 +995,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1015,7 +1008,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1028,7 +1021,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1041,7 +1034,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "mi24") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_mi24";
                         Application.LoadLevel("temp_scene");
@@ -1054,7 +1047,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1067,7 +1060,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1080,7 +1073,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1093,7 +1086,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1106,7 +1099,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ka50") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_ka50";
                         Application.LoadLevel("temp_scene");
@@ -1119,7 +1112,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1132,7 +1125,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1145,7 +1138,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1158,7 +1151,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1171,7 +1164,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "cobra") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_cobra";
                         Application.LoadLevel("temp_scene");
@@ -1184,7 +1177,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1197,7 +1190,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1210,7 +1203,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1223,7 +1216,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1236,7 +1229,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "chinook") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_chinook";
                         Application.LoadLevel("temp_scene");
@@ -1249,7 +1242,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1262,7 +1255,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1275,7 +1268,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1288,7 +1281,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1301,7 +1294,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "ch53") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_ch53";
                         Application.LoadLevel("temp_scene");
@@ -1314,7 +1307,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1327,7 +1320,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1340,7 +1333,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1353,7 +1346,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1366,7 +1359,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "kiowa") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_kiowa";
                         Application.LoadLevel("temp_scene");
@@ -1379,7 +1372,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1392,7 +1385,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1405,7 +1398,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1418,7 +1411,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1431,7 +1424,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "tiger") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_tiger";
                         Application.LoadLevel("temp_scene");
@@ -1444,7 +1437,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1457,7 +1450,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1470,7 +1463,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1483,7 +1476,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1496,7 +1489,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "stealthhawk") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_stealthhawk";
                         Application.LoadLevel("temp_scene");
@@ -1509,7 +1502,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "mountains")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_9_v22";
                         Application.LoadLevel("temp_scene");
@@ -1522,7 +1515,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "desert")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_10_v22";
                         Application.LoadLevel("temp_scene");
@@ -1535,7 +1528,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "tropical")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_11_v22";
                         Application.LoadLevel("temp_scene");
@@ -1548,7 +1541,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "carrier")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_12_v22";
                         Application.LoadLevel("temp_scene");
@@ -1561,7 +1554,7 @@ public class Menu_controls : MonoBehaviour
                 }
                 if (((PlayerPrefs.GetString("vehicle") == "v22") && (Mission1.location == "afghanistan")))
                 {
-                    if (((Resolution_script.lowRes == flag) || (Screen.width == 960)))
+                    if (Resolution_script.lowRes || Screen.width == 960)
                     {
                         temp_load = "LO_Level_13_v22";
                         Application.LoadLevel("temp_scene");
@@ -1574,7 +1567,7 @@ public class Menu_controls : MonoBehaviour
                 }
             }
         }
-        else if ((ControlsInfo.flyTutorial == flag))
+        else if (ControlsInfo.flyTutorial)
         {
             // Reached only when flySimulation is false. stopMusic is not set on this path, so it
             // keeps the false value from Start.
@@ -1583,8 +1576,7 @@ public class Menu_controls : MonoBehaviour
             // Reads the count, adds one and writes it back. Every Update pass with flyTutorial set
             // adds one, so the count rises once per frame until the scene changes. With 4 stored,
             // the first pass writes 5.
-            int @int = PlayerPrefs.GetInt("tutorial");
-            PlayerPrefs.SetInt("tutorial", (@int + 1));
+            PlayerPrefs.SetInt("tutorial", PlayerPrefs.GetInt("tutorial") + 1);
             // Every tutorial uses a level 11 scene. As in mission 1, the vehicle comes from
             // PlayerPrefs and the tests are independent ifs with at most one match. A vehicle
             // missing from this list requests no scene, though the count above has already been
@@ -1593,7 +1585,7 @@ public class Menu_controls : MonoBehaviour
             {
                 // Same low-detail rule as the mission paths: lowRes true or a screen exactly 960
                 // wide.
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_v22_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1608,7 +1600,7 @@ public class Menu_controls : MonoBehaviour
             // "Level_11_uh60_tutorial" or its low-detail version.
             if (PlayerPrefs.GetString("vehicle") == "uh60" || PlayerPrefs.GetString("vehicle") == "mi8")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1621,7 +1613,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "apache")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_apache_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1634,7 +1626,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "uh1")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1647,7 +1639,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "oh6")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1660,7 +1652,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "mi24")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_mi24_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1673,7 +1665,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "ka50")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_ka50_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1686,7 +1678,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "cobra")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_cobra_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1699,7 +1691,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "chinook")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_chinook_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1713,7 +1705,7 @@ public class Menu_controls : MonoBehaviour
             // ch53 also opens the shared uh60 tutorial scene.
             if (PlayerPrefs.GetString("vehicle") == "ch53")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_uh60_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1726,7 +1718,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "kiowa")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_kiowa_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1739,7 +1731,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "tiger")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_tiger_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1752,7 +1744,7 @@ public class Menu_controls : MonoBehaviour
             }
             if (PlayerPrefs.GetString("vehicle") == "stealthhawk")
             {
-                if (Resolution_script.lowRes == flag || Screen.width == 960)
+                if (Resolution_script.lowRes || Screen.width == 960)
                 {
                     temp_load = "LO_Level_11_stealthhawk_tutorial";
                     Application.LoadLevel("temp_scene");
@@ -1773,8 +1765,7 @@ public class Menu_controls : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Delay()
     {
-        bool flag = true;
-        if ((simulation_btn.flySimulation == flag))
+        if (simulation_btn.flySimulation)
         {
             // Uses scaled time, so it lasts 0.5 s only while Time.timeScale is 1, the value Start
             // sets.
