@@ -15,62 +15,52 @@ public class GUI_pilot_change : MonoBehaviour
 
 	public virtual void Start()
 	{
-		Rect pixelInset;
-		Rect pixelInset2;
-		Rect pixelInset3;
-		Rect pixelInset4;
-		Rect pixelInset5;
-		Rect pixelInset6;
-		Rect pixelInset7;
-		Rect pixelInset8;
-		Rect pixelInset9;
-		Rect pixelInset10;
 		// Only widths over 2000, exactly 1920, 1334 and 1024 get their own size; any other width
 		// falls through to the 80 by 80 default, which 1024 also uses.
 		if (Screen.width > 2000)
 		{
 			// pixelInset is a struct copy, so each change must be written back to guiTexture or it
 			// is lost.
-			pixelInset = this.guiTexture.pixelInset;
+			Rect pixelInset = this.guiTexture.pixelInset;
 			pixelInset.width = 160;
 			guiTexture.pixelInset = pixelInset;
-			pixelInset2 = this.guiTexture.pixelInset;
+			Rect pixelInset2 = this.guiTexture.pixelInset;
 			pixelInset2.height = 160;
 			guiTexture.pixelInset = pixelInset2;
 		}
 		else if (Screen.width == 1920)
 		{
-			pixelInset3 = this.guiTexture.pixelInset;
+			Rect pixelInset3 = this.guiTexture.pixelInset;
 			pixelInset3.width = 135.2f;
 			guiTexture.pixelInset = pixelInset3;
-			pixelInset4 = this.guiTexture.pixelInset;
+			Rect pixelInset4 = this.guiTexture.pixelInset;
 			pixelInset4.height = 135.2f;
 			guiTexture.pixelInset = pixelInset4;
 		}
 		else if (Screen.width == 1334)
 		{
-			pixelInset5 = this.guiTexture.pixelInset;
+			Rect pixelInset5 = this.guiTexture.pixelInset;
 			pixelInset5.width = 93.6f;
 			guiTexture.pixelInset = pixelInset5;
-			pixelInset6 = this.guiTexture.pixelInset;
+			Rect pixelInset6 = this.guiTexture.pixelInset;
 			pixelInset6.height = 93.6f;
 			guiTexture.pixelInset = pixelInset6;
 		}
 		else if (Screen.width == 1024)
 		{
-			pixelInset7 = this.guiTexture.pixelInset;
+			Rect pixelInset7 = this.guiTexture.pixelInset;
 			pixelInset7.width = 80;
 			guiTexture.pixelInset = pixelInset7;
-			pixelInset8 = this.guiTexture.pixelInset;
+			Rect pixelInset8 = this.guiTexture.pixelInset;
 			pixelInset8.height = 80;
 			guiTexture.pixelInset = pixelInset8;
 		}
 		else
 		{
-			pixelInset9 = this.guiTexture.pixelInset;
+			Rect pixelInset9 = this.guiTexture.pixelInset;
 			pixelInset9.width = 80;
 			guiTexture.pixelInset = pixelInset9;
-			pixelInset10 = this.guiTexture.pixelInset;
+			Rect pixelInset10 = this.guiTexture.pixelInset;
 			pixelInset10.height = 80;
 			guiTexture.pixelInset = pixelInset10;
 		}

@@ -13,27 +13,9 @@ public class GUI_rotor_bar : MonoBehaviour
 	public virtual void Start()
 	{
 		Rect pixelInset = this.guiTexture.pixelInset;
-		Rect pixelInset2;
-		Rect pixelInset3;
-		Rect pixelInset4;
-		Rect pixelInset5;
-		Rect pixelInset6;
-		Vector3 position;
-		Rect pixelInset7;
-		Rect pixelInset8;
-		Vector3 position3;
-		Vector3 position5;
-		Rect pixelInset9;
-		Rect pixelInset10;
-		Rect pixelInset11;
-		Rect pixelInset12;
-		Rect pixelInset13;
-		Rect pixelInset14;
-		Rect pixelInset15;
-		Rect pixelInset16;
 		pixelInset.width = 3;
 		guiTexture.pixelInset = pixelInset;
-		pixelInset2 = this.guiTexture.pixelInset;
+		Rect pixelInset2 = this.guiTexture.pixelInset;
 		pixelInset2.height = 500;
 		guiTexture.pixelInset = pixelInset2;
 		// Device generation is checked alongside width, so listed models match even when the
@@ -44,74 +26,74 @@ public class GUI_rotor_bar : MonoBehaviour
 			// double it.
 			if (Screen.width == 2732)
 			{
-				pixelInset3 = this.guiTexture.pixelInset;
+				Rect pixelInset3 = this.guiTexture.pixelInset;
 				pixelInset3.width = 8.1f;
 				guiTexture.pixelInset = pixelInset3;
-				pixelInset4 = this.guiTexture.pixelInset;
+				Rect pixelInset4 = this.guiTexture.pixelInset;
 				pixelInset4.height = 1350;
 				guiTexture.pixelInset = pixelInset4;
 			}
 			else
 			{
-				pixelInset5 = this.guiTexture.pixelInset;
+				Rect pixelInset5 = this.guiTexture.pixelInset;
 				pixelInset5.width = 6;
 				guiTexture.pixelInset = pixelInset5;
-				pixelInset6 = this.guiTexture.pixelInset;
+				Rect pixelInset6 = this.guiTexture.pixelInset;
 				pixelInset6.height = 1000;
 				guiTexture.pixelInset = pixelInset6;
 			}
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6Plus || Screen.width == 1920)
 		{
-			position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.y = 0.16f;
 			transform.position = position;
-			pixelInset7 = this.guiTexture.pixelInset;
+			Rect pixelInset7 = this.guiTexture.pixelInset;
 			pixelInset7.width = 5.07f;
 			guiTexture.pixelInset = pixelInset7;
-			pixelInset8 = this.guiTexture.pixelInset;
+			Rect pixelInset8 = this.guiTexture.pixelInset;
 			pixelInset8.height = 726.7f;
 			guiTexture.pixelInset = pixelInset8;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone6 || Screen.width == 1334)
 		{
-			position3 = this.transform.position;
+			Vector3 position3 = this.transform.position;
 			position3.y = 0.18f;
 			transform.position = position3;
-			position5 = this.transform.position;
+			Vector3 position5 = this.transform.position;
 			position5.x = 0.048f;
 			transform.position = position5;
-			pixelInset9 = this.guiTexture.pixelInset;
+			Rect pixelInset9 = this.guiTexture.pixelInset;
 			pixelInset9.width = 3.51f;
 			guiTexture.pixelInset = pixelInset9;
-			pixelInset10 = this.guiTexture.pixelInset;
+			Rect pixelInset10 = this.guiTexture.pixelInset;
 			pixelInset10.height = 468;
 			guiTexture.pixelInset = pixelInset10;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPad2Gen || iPhoneSettings.generation == iPhoneGeneration.iPadMini1Gen || Screen.width == 1024)
 		{
-			pixelInset11 = this.guiTexture.pixelInset;
+			Rect pixelInset11 = this.guiTexture.pixelInset;
 			pixelInset11.width = 3;
 			guiTexture.pixelInset = pixelInset11;
-			pixelInset12 = this.guiTexture.pixelInset;
+			Rect pixelInset12 = this.guiTexture.pixelInset;
 			pixelInset12.height = 500;
 			guiTexture.pixelInset = pixelInset12;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone5 || Screen.width == 1136)
 		{
-			pixelInset13 = this.guiTexture.pixelInset;
+			Rect pixelInset13 = this.guiTexture.pixelInset;
 			pixelInset13.width = 3;
 			guiTexture.pixelInset = pixelInset13;
-			pixelInset14 = this.guiTexture.pixelInset;
+			Rect pixelInset14 = this.guiTexture.pixelInset;
 			pixelInset14.height = 450;
 			guiTexture.pixelInset = pixelInset14;
 		}
 		else if (iPhoneSettings.generation == iPhoneGeneration.iPhone4 || iPhoneSettings.generation == iPhoneGeneration.iPhone4S || iPhoneSettings.generation == iPhoneGeneration.iPodTouch4Gen || iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen || Screen.width == 960)
 		{
-			pixelInset15 = this.guiTexture.pixelInset;
+			Rect pixelInset15 = this.guiTexture.pixelInset;
 			pixelInset15.width = 3;
 			guiTexture.pixelInset = pixelInset15;
-			pixelInset16 = this.guiTexture.pixelInset;
+			Rect pixelInset16 = this.guiTexture.pixelInset;
 			pixelInset16.height = 450;
 			guiTexture.pixelInset = pixelInset16;
 		}
